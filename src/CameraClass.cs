@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class CameraClass : MonoBehaviour {
+	public static bool isLevelComplet;
+}

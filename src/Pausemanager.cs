@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Pausemanager : MonoBehaviour {
+	public static bool isPause;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class SelectionMission : MonoBehaviour {
+	public static int mission;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class TriggerCallMan : MonoBehaviour {
+	public static bool helpMe;
+}
