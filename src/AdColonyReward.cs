@@ -21,6 +21,7 @@ public class AdColonyReward : MonoBehaviour
         AdColony.Ads.OnRewardGranted += (zoneId, success, name, amount) =>
         {
         };
+        RequestAd();
     }
 
 

@@ -11,11 +11,11 @@ public class LeaderboardManager : MonoBehaviour {
 	
 	
     /// <summary>
-    /// Empty hook, like the report and show methods below; calling them has no effect.
+    /// Signs in through the engine's social API, then loads the achievements.
     /// </summary>
     public static void AuthenticateToGameCenter()
     {
-        
+        Social.localUser.Authenticate(success => { if (success) Social.LoadAchievements(ProcessLoadedAchievements); });
     }
 
 
@@ -37,21 +37,21 @@ public class LeaderboardManager : MonoBehaviour {
 
     
 	public static void ReportAchievement(string achievementId, double progress){
-        
+        Social.ReportProgress(achievementId, progress, success => { });
 			    
     }
     
     
     public static void ReportScore(long score, string leaderboardID){
-       
+        Social.ReportScore(score, leaderboardID, success => { });
     }
 
     
 	public static void ShowLeaderboard(){
-       
+        Social.ShowLeaderboardUI();
     }
 	public static void ShowAchivments(){
-      
+        Social.ShowAchievementsUI();
     }
 	
 }

@@ -98,6 +98,7 @@ public class Menu : MonoBehaviour {
 		// timeScale persists across scenes, so a carried-over pause would freeze the menu.
 		Time.timeScale = 1;
 		Pausemanager.isPause=false;
+		LeaderboardManager.AuthenticateToGameCenter();
 	}
 	
 	// Update is called once per frame
@@ -106,7 +107,7 @@ public class Menu : MonoBehaviour {
 
 
 	  public void ShowHighScore(){
-       
+        LeaderboardManager.ShowLeaderboard();
      
     }
 	public void SelectionBtn()

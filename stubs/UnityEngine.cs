@@ -321,10 +321,68 @@ namespace UnityEngine
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
+
+	// A sign-in stand-in: the user signs in locally; scores and progress are kept in memory.
+	public static class Social
+	{
+		class LocalUser : ILocalUser
+		{
+			public void Authenticate(Action<bool> callback) { Debug.Log("Social: signed in locally"); callback(true); }
+		}
+
+		class Achievement : IAchievement
+		{
+			public string id { get; set; }
+			public double percentCompleted { get; set; }
+		}
+
+		static readonly Dictionary<string, double> progress = new Dictionary<string, double>();
+		static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
+
+		public static ILocalUser localUser { get; } = new LocalUser();
+
+		public static void ReportProgress(string achievementID, double progress, Action<bool> callback)
+		{
+			Social.progress[achievementID] = progress;
+			callback(true);
+		}
+
+		// A leaderboard keeps each player's best score.
+		public static void ReportScore(long score, string board, Action<bool> callback)
+		{
+			scores[board] = scores.TryGetValue(board, out long best) ? Math.Max(best, score) : score;
+			callback(true);
+		}
+
+		public static void LoadAchievements(Action<IAchievement[]> callback)
+		{
+			List<IAchievement> loaded = new List<IAchievement>();
+			foreach (KeyValuePair<string, double> entry in progress)
+				loaded.Add(new Achievement { id = entry.Key, percentCompleted = entry.Value });
+			callback(loaded.ToArray());
+		}
+
+		public static void ShowLeaderboardUI()
+		{
+			Debug.Log("Leaderboard view:");
+			foreach (KeyValuePair<string, long> entry in scores) Debug.Log("  " + entry.Key + ": " + entry.Value);
+		}
+
+		public static void ShowAchievementsUI()
+		{
+			Debug.Log("Achievements view:");
+			foreach (KeyValuePair<string, double> entry in progress) Debug.Log("  " + entry.Key + ": " + entry.Value + "%");
+		}
+	}
 }
 
 namespace UnityEngine.SocialPlatforms
 {
+	public interface ILocalUser
+	{
+		void Authenticate(Action<bool> callback);
+	}
+
 	public interface IAchievement
 	{
 		string id { get; }
