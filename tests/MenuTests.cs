@@ -21,6 +21,84 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void OpeningTheMenuShowsItStoresTheAudioSettingsAndRunsTheClock()
+	{
+		PlayerPrefs.SetString("MusicOn", "False");
+		PlayerPrefs.SetString("SoundOn", "on");
+		Time.timeScale = 0;
+		Pausemanager.isPause = true;
+		Menu menu = MenuScene();
+		Send("Awake", menu);
+		Assert.False(menu.privacyCanvas.activeSelf);
+		Assert.True(menu.menuCanvas.activeSelf);
+		Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
+		Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
+		Assert.Equal(0, AudioListener.volume);
+
+		Send("Start", menu);
+		Assert.Contains(GameObject.Find("Add1").GetComponent<Image>().sprite, menu.addObj);
+		Assert.Contains(GameObject.Find("Add2").GetComponent<Image>().sprite, menu.addObj);
+		Assert.Equal(1, Time.timeScale);
+		Assert.False(Pausemanager.isPause);
+
+		// A missing music setting counts as on.
+		PlayerPrefs.SetString("MusicOn", "");
+		Send("Awake", menu);
+		Assert.Equal("True", PlayerPrefs.GetString("MusicOn"));
+		Assert.Equal(1, AudioListener.volume);
+	}
+
+	[Fact]
+	public void MenuButtonsSwapPanelsAndAskForTheirLevelsAndPages()
+	{
+		Menu menu = MenuScene();
+		menu.Socialbtn();
+		Assert.True(menu.socialCanvas.activeSelf);
+		menu.Socialbtn();
+		Assert.False(menu.socialCanvas.activeSelf);
+
+		PlayerPrefs.SetString("Privacy", "");
+		menu.privacyOpenBtn();
+		Assert.True(menu.privacyCanvas.activeSelf);
+		Assert.False(menu.menuCanvas.activeSelf);
+		menu.privacyDoneBtn();
+		Assert.False(menu.privacyCanvas.activeSelf);
+		Assert.True(menu.menuCanvas.activeSelf);
+		Assert.Equal("true", PlayerPrefs.GetString("Privacy"));
+
+		string heard = Heard(() =>
+		{
+			menu.SelectionBtn();
+			menu.Setting();
+			menu.AboutMission();
+			menu.AboutAchivments();
+			menu.ReadMore();
+			menu.RateUS();
+			menu.Exit();
+			menu.btnClickSound();
+		});
+		Assert.Equal("LoadLevel 1\nLoadLevel 3\nLoadLevel AboutMission\nLoadLevel AboutAchivements\n"
+			+ "OpenURL http://studio.example/p/about.html\n"
+			+ "OpenURL https://play.google.com/store/apps/details?id=com.example.game.main\n"
+			+ "Share \"(Play Game)Smash the supermarket:Destroy the MALL\": https://play.google.com/store/apps/details?id=com.example.game.main (Share Game)\n"
+			+ "Plays Click at (0, 0, 0)\n", heard.Replace("\r", ""));
+	}
+
+	[Fact]
+	public void PromoClickOpensThePageOfItsCatSpriteOnlyAndRerolls()
+	{
+		Menu menu = MenuScene();
+		Image promo = Make<Image>("Promo");
+		promo.sprite = new Sprite { name = "Cat7" };
+		Assert.Equal("OpenURL https://play.google.com/store/apps/details?id=com.example.game.promo7", Heard(() => menu.AddCall(promo.gameObject)).Trim());
+		Assert.Contains(promo.sprite, menu.addObj);
+
+		promo.sprite = new Sprite { name = "Dog1" };
+		Assert.Equal("", Heard(() => menu.AddCall(promo.gameObject)));
+		Assert.Contains(promo.sprite, menu.addObj);
+	}
+
+	[Fact]
 	public void OpeningTheMenuSignsInAndTheHighScoreButtonShowsReportedScores()
 	{
 		LeaderboardManager.ReportAchievement("Achivement1", 100);
