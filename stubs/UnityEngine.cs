@@ -109,9 +109,8 @@ namespace UnityEngine
 			foreach (Component component in components.ToArray())
 			{
 				MethodInfo method = component.GetType().GetMethod(methodName, Component.AnyMethod);
-				if (method == null) continue;
-				object[] args = method.GetParameters().Length == 0 ? null : new[] { value };
-				if (method.Invoke(component, BindingFlags.DoNotWrapExceptions, null, args, null) is IEnumerator routine)
+				object[] args = method == null || method.GetParameters().Length == 0 ? null : new[] { value };
+				if (method != null && method.Invoke(component, BindingFlags.DoNotWrapExceptions, null, args, null) is IEnumerator routine)
 					while (routine.MoveNext())
 						if (routine.Current is WaitForSeconds wait) Time.time += wait.seconds;
 				if (methodName == "Update" && component is MonoBehaviour behaviour) behaviour.RunDueInvokes();
