@@ -189,7 +189,7 @@ public class MissionTests
 		for (int i = 0; i < 30; i++)
 		{
 			Frame(1, timer, manager, complete);
-			Assert.Equal(timer.ratTagStatus.text == null ? default(Color) : colours[timer.ratTagStatus.text], timer.ratTagStatus.color);
+			Assert.Equal(colours[timer.ratTagStatus.text], timer.ratTagStatus.color);
 		}
 		Assert.Equal("30 | 300", timer.progressText.text);
 		Mission3GameOver.blackratCounter = 2;
