@@ -37,6 +37,11 @@ static class Program
 		Console.WriteLine("MusicOn " + PlayerPrefs.GetString("MusicOn") + ", SoundOn " + PlayerPrefs.GetString("SoundOn") + ", listener volume " + AudioListener.volume);
 		Console.WriteLine("Promo images: " + add1.sprite.name + ", " + add2.sprite.name);
 
+		Console.WriteLine("== Privacy notice accepted");
+		menu.privacyDoneBtn();
+		Show("Privacy", menu.privacyCanvas);
+		Show("Menu", menu.menuCanvas);
+
 		Console.WriteLine("== Social button, twice");
 		menu.Socialbtn();
 		Show("Social", menu.socialCanvas);

@@ -47,7 +47,6 @@ public class Menu : MonoBehaviour {
 	
 	void Awake()
 	{
-		PlayerPrefs.SetString ("Privacy", "true");
 		if (PlayerPrefs.GetString ("Privacy") == "true") 
 		{
 			privacyCanvas.SetActive (false);

@@ -25,6 +25,7 @@ public class MenuTests
 	{
 		PlayerPrefs.SetString("MusicOn", "False");
 		PlayerPrefs.SetString("SoundOn", "on");
+		PlayerPrefs.SetString("Privacy", "true");
 		Time.timeScale = 0;
 		Pausemanager.isPause = true;
 		Menu menu = MenuScene();
@@ -41,9 +42,12 @@ public class MenuTests
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Pausemanager.isPause);
 
-		// A missing music setting counts as on.
+		// A missing music setting counts as on; a notice never accepted is shown before the menu.
 		PlayerPrefs.SetString("MusicOn", "");
+		PlayerPrefs.SetString("Privacy", "");
 		Send("Awake", menu);
+		Assert.True(menu.privacyCanvas.activeSelf);
+		Assert.False(menu.menuCanvas.activeSelf);
 		Assert.Equal("True", PlayerPrefs.GetString("MusicOn"));
 		Assert.Equal(1, AudioListener.volume);
 	}
