@@ -45,6 +45,10 @@ public class InstantiatePrropsAreaVise : MonoBehaviour {
 			{
 				Destroy(area5Object);
 			}
+			if(area1Object != null)
+			{
+				Destroy(area1Object);
+			}
 			//Instantiate props
 			area1Object = Instantiate(area1PropsPrefab).gameObject;
 		}
@@ -66,6 +70,10 @@ public class InstantiatePrropsAreaVise : MonoBehaviour {
 			if(area5Object != null)
 			{
 				Destroy(area5Object);
+			}
+			if(area2Object != null)
+			{
+				Destroy(area2Object);
 			}
 			//Instantiate props
 			area2Object = Instantiate(area2PropsPrefab).gameObject;

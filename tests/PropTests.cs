@@ -97,8 +97,16 @@ public class PropTests
 		Assert.Equal("Area1Props(Clone)", areas.area1Object.name);
 		GameObject area1 = areas.area1Object;
 
-		areas.gameObject.SendMessage("OnTriggerEnter", boundary2.AddComponent<Collider>());
+		// Entering the same area again replaces its props instead of adding a second set.
+		areas.gameObject.SendMessage("OnTriggerEnter", boundary1.GetComponent<Collider>());
 		Assert.True(area1 == null);
+		Assert.Same(GameObject.Find("Area1Props(Clone)"), areas.area1Object);
+		area1 = areas.area1Object;
+
+		areas.gameObject.SendMessage("OnTriggerEnter", boundary2.AddComponent<Collider>());
+		GameObject area2 = areas.area2Object;
+		areas.gameObject.SendMessage("OnTriggerEnter", boundary2.GetComponent<Collider>());
+		Assert.True(area1 == null && area2 == null);
 		Assert.Same(GameObject.Find("Area2Props(Clone)"), areas.area2Object);
 	}
 }
