@@ -15,11 +15,10 @@ public class InstantiateAtBreakUp : MonoBehaviour {
 	}
 
 	void OnDisable () {
-		int rnd = 0;
 		// Integer max is exclusive, keeping rnd a valid index; needs at least one entry.
-		rnd = Random.Range (0, objectsInstatiate.Length);
+		int rnd = Random.Range (0, objectsInstatiate.Length);
 
-		Transform breakUpClone = Instantiate (objectsInstatiate [rnd], new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.identity) as Transform;
+		Instantiate (objectsInstatiate [rnd], transform.position, Quaternion.identity);
 		Debug.Log ("ObjectDiable");
 	}
 
