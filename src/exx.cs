@@ -19,7 +19,7 @@ public class exx : MonoBehaviour {
 
 	void OnCollisionEnter(Collision other) {
 		// Uses this object's own speed, and a contact with the Player tag never breaks it.
-		if (KineticEnergy(GetComponent<Collider>().GetComponent<Rigidbody>()) >= breakEnergy && other.gameObject.tag != "Player"){
+		if (KineticEnergy(GetComponent<Rigidbody>()) >= breakEnergy && other.gameObject.tag != "Player"){
 			Debug.Log ("oobject broken");
 			BroadcastMessage("Explode");
                 ScoreHandlerAll.localScore += 5;
