@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class Fade1 : MonoBehaviour {
 	public Texture fadeTexture;
-	public Color startColor = new Color(0.0f,0.0f,0.0f,0.0f);
-	public Color endColor = new Color(0.0f,0.0f,0.0f,1.0f);
+	public Color startColor = Color.clear;
+	public Color endColor = Color.black;
 	public float duration = 3.0f;
 	private float t;
 	internal Color currentColor;
