@@ -5,9 +5,6 @@ using UnityEngine.SocialPlatforms;
 
 public class LeaderboardManager : MonoBehaviour {
 	
-	public LeaderboardManager(){
-
-	}
 	
 	
     /// <summary>
